@@ -34,9 +34,10 @@ namespace Command.CaptureCommandsImpl
       this.newCommunikation();
       dataPacket.setCommand(IntToCharByteArray.StringToCharByteArray(CaptureCommand.Capture_SPos));
       bool isSuccessfulRead = this.Execute(serialPortSettings.GetSerialPort());
-      // Assigned even when Execute reports failure, so after a failed read CaptureValue holds
-      // whatever GetResponseInt returns, not the earlier value.
-      this.captureValue = this.GetResponseInt();
+      if (isSuccessfulRead)
+      {
+        this.captureValue = this.GetResponseInt();
+      }
       return isSuccessfulRead;
     }
 
